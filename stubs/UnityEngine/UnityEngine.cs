@@ -22,7 +22,7 @@ namespace UnityEngine
 
 	public class GameObject : Object
 	{
-		readonly List<Component> components = new List<Component>();
+		internal readonly List<Component> components = new List<Component>();
 		public readonly Transform transform;
 		public bool activeSelf { get; private set; } = true;
 		/// <summary>Whether the object was active when the last frame was rendered.</summary>
@@ -45,7 +45,6 @@ namespace UnityEngine
 		// Objects have no children here, so only the object itself is searched.
 		public T GetComponentInChildren<T>() where T : Component => GetComponent<T>();
 		public void SetActive(bool value) => activeSelf = value;
-		internal IEnumerable<Component> Components => components;
 	}
 
 	public class Component : Object
@@ -95,7 +94,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			var scripts = objects.Where(g => g).SelectMany(g => g.Components).OfType<MonoBehaviour>().ToList();
+			var scripts = objects.Where(g => g).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
 			foreach (var script in scripts.Where(s => !s.started))
 			{
 				script.started = true;
