@@ -106,7 +106,7 @@ public class NavMesh1 : MonoBehaviour {
 			
 			}	
 				 
-		else if(animation["death"].enabled) {		
+		if(animation["death"].enabled) {		
 				agent.Stop(true);
 				print("dead true");
 				dead = true;
@@ -143,7 +143,7 @@ public class NavMesh1 : MonoBehaviour {
 				damage.SetActive(true);
 				
 			}	
-			else if(animation["death"].enabled) {		
+			if(animation["death"].enabled) {		
 				agent.Stop(true);
 				print("dead true");
 				dead = true;
@@ -385,7 +385,7 @@ public class NavMesh2 : MonoBehaviour {
 				
 			}	
 			
-			else if(animation["death"].enabled) {		
+			if(animation["death"].enabled) {		
 				agent.Stop(true);
 				print("dead true");
 				dead = true;
@@ -425,7 +425,7 @@ public class NavMesh2 : MonoBehaviour {
 				
 			}	
 			
-			else if(animation["death"].enabled) {		
+			if(animation["death"].enabled) {		
 				agent.Stop(true);
 				print("dead true");
 				dead = true;
@@ -465,7 +465,7 @@ public class NavMesh2 : MonoBehaviour {
 				
 			}	
 			
-			else if(animation["death"].enabled) {		
+			if(animation["death"].enabled) {		
 				agent.Stop(true);
 				print("dead true");
 				dead = true;
@@ -992,7 +992,7 @@ public class NavMesh5 : MonoBehaviour {
 				
 				agent.Stop(true);
 			}
-			else if ((dis > 3 && dis <= 5) || (dis1 > 3 && dis1 <= 5) || (dis2 > 3 && dis2 <= 5) || (dis3 > 3 && dis3 <= 5) || (dis4 > 3 && dis4 <= 5) || (dis4 > 6 && dis4 <= 40)){
+			else if ((dis > 6 && dis <= 40) || (dis1 > 6 && dis1 <= 40) || (dis2 > 6 && dis2 <= 40) || (dis3 > 6 && dis3 <= 40) || (dis4 > 6 && dis4 <= 40)){
 				
 				
 					agent.speed = 4.5f;
@@ -1001,7 +1001,7 @@ public class NavMesh5 : MonoBehaviour {
 					animation.Play("run");
 
 			}
-			else if((dis >3 && dis <= 5) || (dis1 > 3 && dis1 <=5) || (dis2 > 3 && dis2 <= 5) || (dis3 > 3 && dis3 <= 5) || (dis4 > 3 && dis4 <= 5) || (dis4 > 6 && dis4 <=40) || (dis4 > 41 && dis4 <= 70)){
+			else if((dis > 41 && dis <= 70) || (dis1 > 41 && dis1 <= 70) || (dis2 > 41 && dis2 <= 70) || (dis3 > 41 && dis3 <= 70) || (dis4 > 41 && dis4 <= 70)){
 				
 				agent.speed = 2.0f;
 				agent.SetDestination(gaurd.position);

@@ -36,18 +36,18 @@ public class NevMesh : MonoBehaviour {
 		if(dist > 1.0f && dist <= 2.0f){
 			agent.SetDestination(target.position);
 			animation.Play("roar");
-			audio.PlayOneShot(bite);
+			if(!audio.isPlaying) audio.PlayOneShot(bite);
 		}
 		else if (dist > 3.0f && dist <= 5.0f){
 			agent.SetDestination(target.position);
 			animation.Play("jumpAttack");
-			audio.PlayOneShot(bite);
+			if(!audio.isPlaying) audio.PlayOneShot(bite);
 		}
 		else if (dist > 5.0f && dist <= 39.0f){
 			agent.speed = 6.0f;
 			agent.SetDestination(target.position);
 			animation.Play("run");
-			audio.PlayOneShot(howl);
+			if(!audio.isPlaying) audio.PlayOneShot(howl);
 		}
 		else if (dist >= 40.0f && dist <= 80.0f){
 			agent.speed = 2.0f;

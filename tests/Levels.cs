@@ -27,8 +27,8 @@ public class WolfLevels : Game
 	[InlineData(5, "enemy2", 20, "run", 4.5f, false)]
 	[InlineData(5, "enemy3", 50, "walk", 2f, false)]
 	[InlineData(6, "enemy2", 4, "getHit", 3.5f, true)]
-	[InlineData(6, "enemy4", 20, "run", 4.5f, false)]
-	[InlineData(6, "enemy4", 50, "walk", 2f, false)]
+	[InlineData(6, "enemy1", 20, "run", 4.5f, false)]
+	[InlineData(6, "enemy2", 50, "walk", 2f, false)]
 	public void HuntersCloseInByBands(int level, string hunter, float distance, string animation, float speed, bool hit)
 	{
 		Do($"load {level}", $"move {hunter} {distance} 0 0");
@@ -72,6 +72,15 @@ public class WolfLevels : Game
 		Do("move enemy 2 0 0");
 		Click(menu);
 		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void LastHunterLeftInTheDeathBandShowsTheLosePanel()
+	{
+		Do("load 2", "destroy enemy1", "move enemy2 2 0 0");
+		Assert.True(Drawn("customStyles[10]"));
+		Do("load 3", "destroy enemy1", "destroy enemy2", "move enemy3 2 0 0");
+		Assert.True(Drawn("customStyles[10]"));
 	}
 
 	[Theory]
@@ -131,6 +140,9 @@ public class StagLevel : Game
 		Assert.Equal(speed, agent.speed);
 		Assert.Equal(distance > 80 ? new Vector3() : new Vector3(distance, 0, 0), agent.destination);
 		Assert.Equal(sound, Scripted<AudioSource>().lastSound?.name);
+		Scripted<AudioSource>().lastSound = null;
+		Do("frame");
+		Assert.Null(Scripted<AudioSource>().lastSound);
 	}
 
 	[Fact]

@@ -250,7 +250,10 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public AudioClip lastSound;
-		public void PlayOneShot(AudioClip clip) => lastSound = clip;
+		float end;
+		public bool isPlaying => Engine.time < end;
+		/// <summary>The clips are blank placeholders; each plays for a second.</summary>
+		public void PlayOneShot(AudioClip clip) { lastSound = clip; end = Engine.time + 1; }
 	}
 
 	public class WWW
