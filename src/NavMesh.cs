@@ -41,7 +41,6 @@ public class NavMesh : MonoBehaviour
 		// Cleared every frame so the damage object stays visible only on frames where an enemy is
 		// within hitting range.
 		damage.SetActive(false);
-		float distance2 = Vector3.Distance(gaurd.position, transform.position);
 		// A destroyed enemy Transform tests false here, so its distance checks are skipped.
 		if(enemy) {
 			float distance = Vector3.Distance (enemy.position, transform.position);

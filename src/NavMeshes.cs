@@ -50,7 +50,6 @@ public class NavMesh1 : MonoBehaviour {
 		// Hidden at the start of every frame, so the damage object stays visible only while some
 		// hunter's band turns it on this frame.
 		damage.SetActive(false);
-		float dis1 = Vector3.Distance(gaurd.position,transform.position);
 		
 		if(enemy) {
 		float dis = Vector3.Distance(enemy.position, transform.position);
@@ -336,7 +335,6 @@ public class NavMesh2 : MonoBehaviour {
 	void Update () {
 		damage.SetActive(false);
 		
-		float dis1 = Vector3.Distance(gaurd.position,transform.position);
 		if(enemy)
 		{
 		float dis = Vector3.Distance(enemy.position, transform.position);
@@ -647,7 +645,6 @@ public class NavMesh3 : MonoBehaviour {
 			float dis1 = Vector3.Distance(enemy1.position, transform.position);
 			float dis2 = Vector3.Distance(enemy2.position, transform.position);
 			float dis3 = Vector3.Distance(enemy3.position, transform.position);
-			float dis4 = Vector3.Distance(gaurd.position,transform.position);
 			
 			
 			// Death triggers if any one hunter is in range. enemy and enemy1 use the 1 to 3 band,
@@ -805,7 +802,6 @@ public class NavMesh4 : MonoBehaviour {
 			float dis2 = Vector3.Distance(enemy2.position, transform.position);
 			float dis3 = Vector3.Distance(enemy3.position, transform.position);
 			float dis4 = Vector3.Distance(enemy4.position, transform.position);	
-			float dis5 = Vector3.Distance(gaurd.position,transform.position);
 			
 			
 			if((dis > 1 && dis <= 3) || (dis1 > 1 && dis1 <= 3) || (dis2 > 1 && dis2 <= 2) || (dis3 > 1 && dis3 <= 2) || (dis4 > 1 && dis4 <= 2 ))
@@ -961,7 +957,6 @@ public class NavMesh5 : MonoBehaviour {
 			float dis2 = Vector3.Distance(enemy2.position, transform.position);
 			float dis3 = Vector3.Distance(enemy3.position, transform.position);
 			float dis4 = Vector3.Distance(enemy4.position, transform.position);	
-			float dis5 = Vector3.Distance(gaurd.position,transform.position);
 			
 			
 			if((dis > 1 && dis <= 3) || (dis1 > 1 && dis1 <= 3) || (dis2 > 1 && dis2 <= 2) || (dis3 > 1 && dis3 <= 2) || (dis4 > 1 && dis4 <= 2 ))
